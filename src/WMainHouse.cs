@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class WMainHouse : TWBoard {
+	// Use this for initialization
+	void Start () {
+		// Unity runs only this Start, so the base setup must be called explicitly.
+		base.Start ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+}
