@@ -4,6 +4,11 @@ public class MainMenu : MonoBehaviour
 {
     public static MainMenu I;
 
+    void Awake()
+    {
+        I = this;
+    }
+
     void Start()
     {
         // Treats the literal "noname" as the marker of a player who has not yet chosen a name, and

@@ -22,8 +22,10 @@ public class TWSelectLevel : TWBoard {
 	void Update () {
 	}
     public void OnLickNext() {
+        updatethepage(i_start / 20 + 1);
     }
     public void OnLickPrevous() {
+        if (i_start > 0) { updatethepage(i_start / 20 - 1); }
     }
     public void OnClickNEWUI() {
         Vector3 mouse_pos = TO.Pixel2OCanvas(NewUIPage.mouse_old);

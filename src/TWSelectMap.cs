@@ -24,9 +24,11 @@ public class TWSelectMap : TWBoard {
 	}
     public void OnLickNext()
     {
+        updatethepage(i_start / 5 + 1);
     }
     public void OnLickPrevous()
     {
+        if (i_start > 0) { updatethepage(i_start / 5 - 1); }
     }
     public void OnClickNEWUI()
     {
@@ -70,5 +72,7 @@ public class TWSelectMap : TWBoard {
             TW.I.AddWarning("a", "You cannot play the locked mission!", null);
             return;
         }
+        Gameplay.STATIC_MAP_INDEX = id;
+        TW.AddTWByName_s("TWSelectLevel");
     }
 }

@@ -1,0 +1,5 @@
+public enum Money
+{
+    COIN,
+    GEM
+}

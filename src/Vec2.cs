@@ -1,0 +1,14 @@
+/// <summary>
+/// A grid cell.
+/// </summary>
+public class Vec2
+{
+    public int X;
+    public int Y;
+
+    public Vec2(int x, int y)
+    {
+        X = x;
+        Y = y;
+    }
+}

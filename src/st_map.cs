@@ -1,0 +1,7 @@
+/// <summary>
+/// A row of the map table.
+/// </summary>
+public class st_map
+{
+    public int ID;
+}

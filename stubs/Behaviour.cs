@@ -1,0 +1,7 @@
+// Plain stand-in for the Unity engine.
+namespace UnityEngine
+{
+    public class Behaviour : Component
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Plain stand-in for the Unity engine: a part of a GameObject.
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        public GameObject gameObject;
+        public Transform transform => gameObject.transform;
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
+    }
+}

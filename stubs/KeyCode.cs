@@ -1,0 +1,5 @@
+// Plain stand-in for the Unity engine: the keys the game reads.
+namespace UnityEngine
+{
+    public enum KeyCode { None, Escape, Space }
+}

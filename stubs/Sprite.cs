@@ -1,0 +1,7 @@
+// Plain stand-in for the Unity engine: an image asset.
+namespace UnityEngine
+{
+    public class Sprite : Object
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Plain stand-in for the Unity engine: a coroutine's pause.
+namespace UnityEngine
+{
+    public class WaitForSeconds
+    {
+        internal readonly float seconds;
+        public WaitForSeconds(float seconds) => this.seconds = seconds;
+    }
+}
