@@ -1,8 +1,6 @@
-/// <summary>
-/// WBuy indexes its ICONS by this order.
-/// </summary>
+// WBuy indexes its ICONS by this order.
 public enum CURRENTCY_Type
 {
-    COIN,
-    GEM
+	COIN,
+	GEM
 }

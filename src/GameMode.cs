@@ -1,6 +1,6 @@
 public enum GameMode
 {
-    STAGE,
-    CLASSIC,
-    CHANGELLE
+	STAGE,
+	CLASSIC,
+	CHANGELLE
 }

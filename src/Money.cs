@@ -1,5 +1,5 @@
 public enum Money
 {
-    COIN,
-    GEM
+	COIN,
+	GEM
 }

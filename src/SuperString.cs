@@ -1,24 +1,22 @@
 using UnityEngine;
 
-/// <summary>
-/// A string saved in PlayerPrefs under its key.
-/// </summary>
+// A string saved in PlayerPrefs under its key.
 public class SuperString
 {
-    private string default_value;
-    private string key;
+	private string default_value;
+	private string key;
 
-    public SuperString(string default_value, string key)
-    {
-        this.default_value = default_value;
-        this.key = key;
-    }
-    public string STR
-    {
-        get { return PlayerPrefs.GetString(key, default_value); }
-    }
-    public void SetAndSave(string value)
-    {
-        PlayerPrefs.SetString(key, value);
-    }
+	public SuperString(string default_value, string key)
+	{
+		this.default_value = default_value;
+		this.key = key;
+	}
+	public string STR
+	{
+		get { return PlayerPrefs.GetString(key, default_value); }
+	}
+	public void SetAndSave(string value)
+	{
+		PlayerPrefs.SetString(key, value);
+	}
 }

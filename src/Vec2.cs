@@ -1,14 +1,12 @@
-/// <summary>
-/// A grid cell.
-/// </summary>
+// A grid cell.
 public class Vec2
 {
-    public int X;
-    public int Y;
+	public int X;
+	public int Y;
 
-    public Vec2(int x, int y)
-    {
-        X = x;
-        Y = y;
-    }
+	public Vec2(int x, int y)
+	{
+		X = x;
+		Y = y;
+	}
 }

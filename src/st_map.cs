@@ -1,7 +1,5 @@
-/// <summary>
-/// A row of the map table.
-/// </summary>
+// A row of the map table.
 public class st_map
 {
-    public int ID;
+	public int ID;
 }

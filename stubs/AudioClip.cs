@@ -1,7 +1,6 @@
-// Plain stand-in for the Unity engine: a sound asset.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public class AudioClip : Object
 {
-    public class AudioClip : Object
-    {
-    }
 }

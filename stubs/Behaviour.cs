@@ -1,7 +1,6 @@
 // Plain stand-in for the Unity engine.
-namespace UnityEngine
+namespace UnityEngine;
+
+public class Behaviour : Component
 {
-    public class Behaviour : Component
-    {
-    }
 }

@@ -1,10 +1,10 @@
-// Plain stand-in for the Unity engine: a part of a GameObject.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public class Component : Object
 {
-    public class Component : Object
-    {
-        public GameObject gameObject;
-        public Transform transform => gameObject.transform;
-        public T GetComponent<T>() => gameObject.GetComponent<T>();
-    }
+	public GameObject gameObject;
+	public Transform transform => gameObject.transform;
+	public T GetComponent<T>() => gameObject.GetComponent<T>();
+	public void SendMessage(string method) => gameObject.SendMessage(method);
 }

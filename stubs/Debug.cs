@@ -1,8 +1,7 @@
-// Plain stand-in for the Unity engine: the console.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public static class Debug
 {
-    public static class Debug
-    {
-        public static void Log(object message) => System.Console.WriteLine(message);
-    }
+	public static void Log(object message) => System.Console.WriteLine(message);
 }

@@ -1,5 +1,4 @@
-// Plain stand-in for the Unity engine: the keys the game reads.
-namespace UnityEngine
-{
-    public enum KeyCode { None, Escape, Space }
-}
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public enum KeyCode { None, Escape, Space }

@@ -1,16 +1,14 @@
-// Plain stand-in for the Unity engine: float maths.
+// Plain stand-in for the Unity engine.
 using System;
 
-namespace UnityEngine
+namespace UnityEngine;
+
+public static class Mathf
 {
-    public static class Mathf
-    {
-        public const float Rad2Deg = (float)(180 / Math.PI);
-        public static float Sin(float f) => (float)Math.Sin(f);
-        public static float Cos(float f) => (float)Math.Cos(f);
-        public static float Sqrt(float f) => (float)Math.Sqrt(f);
-        public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);
-        public static float Round(float f) => (float)Math.Round(f);
-        public static int Max(int a, int b) => Math.Max(a, b);
-    }
+	public const float Rad2Deg = (float)(180 / Math.PI);
+	public static float Sin(float f) => (float)Math.Sin(f);
+	public static float Cos(float f) => (float)Math.Cos(f);
+	public static float Sqrt(float f) => (float)Math.Sqrt(f);
+	public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);
+	public static float Round(float f) => (float)Math.Round(f);
 }

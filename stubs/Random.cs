@@ -1,9 +1,8 @@
-// Plain stand-in for the Unity engine: random numbers.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public static class Random
 {
-    public static class Random
-    {
-        static readonly System.Random random = new System.Random();
-        public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
-    }
+	static readonly System.Random random = new System.Random();
+	public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
 }

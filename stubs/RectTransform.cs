@@ -1,7 +1,6 @@
 // Plain stand-in for the Unity engine: every object's transform here, UI or not.
-namespace UnityEngine
+namespace UnityEngine;
+
+public class RectTransform : Transform
 {
-    public class RectTransform : Transform
-    {
-    }
 }

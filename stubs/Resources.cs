@@ -2,21 +2,20 @@
 using System;
 using System.Collections.Generic;
 
-namespace UnityEngine
+namespace UnityEngine;
+
+public static class Resources
 {
-    public static class Resources
-    {
-        static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
-        internal static bool building;
+	static readonly Dictionary<string, Object> assets = new();
+	internal static bool building;
 
-        // Objects made while building an asset are prefabs: outside the scene, never updated.
-        public static void Add(string path, Func<Object> build)
-        {
-            building = true;
-            assets[path] = build();
-            building = false;
-        }
+	// Objects made while building an asset are prefabs: outside the scene, never updated.
+	public static void Add(string path, Func<Object> build)
+	{
+		building = true;
+		assets[path] = build();
+		building = false;
+	}
 
-        public static Object Load(string path) => assets.TryGetValue(path, out Object asset) ? asset : null;
-    }
+	public static Object Load(string path) => assets.TryGetValue(path, out Object asset) ? asset : null;
 }

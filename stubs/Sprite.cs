@@ -1,7 +1,6 @@
-// Plain stand-in for the Unity engine: an image asset.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public class Sprite : Object
 {
-    public class Sprite : Object
-    {
-    }
 }

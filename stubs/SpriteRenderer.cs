@@ -1,8 +1,7 @@
-// Plain stand-in for the Unity engine: draws a sprite.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public class SpriteRenderer : Behaviour
 {
-    public class SpriteRenderer : Behaviour
-    {
-        public Sprite sprite;
-    }
+	public Sprite sprite;
 }

@@ -1,8 +1,7 @@
-// Plain stand-in for the Unity engine: game time, advanced by each frame.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public static class Time
 {
-    public static class Time
-    {
-        public static float time, deltaTime;
-    }
+	public static float time, deltaTime;
 }

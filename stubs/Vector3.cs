@@ -1,19 +1,18 @@
-// Plain stand-in for the Unity engine: a point or a direction.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public struct Vector3
 {
-    public struct Vector3
-    {
-        public float x, y, z;
-        public Vector3(float x, float y, float z = 0) { this.x = x; this.y = y; this.z = z; }
+	public float x, y, z;
+	public Vector3(float x, float y, float z = 0) { this.x = x; this.y = y; this.z = z; }
 
-        public static Vector3 zero => new Vector3();
-        public float magnitude => Mathf.Sqrt(x * x + y * y + z * z);
-        public Vector3 normalized => this / magnitude;
+	public static Vector3 zero => new Vector3();
+	public float magnitude => Mathf.Sqrt(x * x + y * y + z * z);
+	public Vector3 normalized => this / magnitude;
 
-        public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-        public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-        public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
-        public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
-        public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
-    }
+	public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+	public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+	public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
+	public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
+	public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
 }

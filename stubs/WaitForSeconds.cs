@@ -1,9 +1,8 @@
-// Plain stand-in for the Unity engine: a coroutine's pause.
-namespace UnityEngine
+// Plain stand-in for the Unity engine.
+namespace UnityEngine;
+
+public class WaitForSeconds
 {
-    public class WaitForSeconds
-    {
-        internal readonly float seconds;
-        public WaitForSeconds(float seconds) => this.seconds = seconds;
-    }
+	internal readonly float seconds;
+	public WaitForSeconds(float seconds) => this.seconds = seconds;
 }

@@ -1,8 +1,7 @@
-// Plain stand-in for the Unity engine: a UI text box.
-namespace UnityEngine.UI
+// Plain stand-in for the Unity engine.
+namespace UnityEngine.UI;
+
+public class InputField : Behaviour
 {
-    public class InputField : Behaviour
-    {
-        public string text = "";
-    }
+	public string text = "";
 }

@@ -1,8 +1,7 @@
-// Plain stand-in for the Unity engine: a UI text.
-namespace UnityEngine.UI
+// Plain stand-in for the Unity engine.
+namespace UnityEngine.UI;
+
+public class Text : Behaviour
 {
-    public class Text : Behaviour
-    {
-        public string text = "";
-    }
+	public string text = "";
 }
