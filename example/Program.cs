@@ -117,7 +117,7 @@ public static class Program
 		ConstructorInfo constructor = type.GetConstructors()[0];
 		ParameterInfo[] parameters = constructor.GetParameters();
 		string[] parts = parameters.Length == 1 ? new[] { value } : value.Split(',');
-		return constructor.Invoke(parts.Select((p, i) => Parse(p, parameters[i].ParameterType)).ToArray());
+		return constructor.Invoke(parameters.Select((p, i) => i < parts.Length ? Parse(parts[i], p.ParameterType) : p.DefaultValue).ToArray());
 	}
 
 	// Every active object with its position, texts, images (sprite and fill), input text and line points.

@@ -21,7 +21,7 @@ public class Object
 	public static Object Instantiate(Object original)
 	{
 		var map = new Dictionary<Object, Object>();
-		GameObject copy = ((original as Component)?.gameObject ?? (GameObject)original).Copy(null, map);
+		GameObject copy = ((GameObject)original).Copy(null, map);
 		foreach (Object c in map.Values)
 			if (c is Component && !(c is Transform))
 				for (Type t = c.GetType(); t != typeof(Object); t = t.BaseType)
@@ -41,7 +41,7 @@ public class Object
 	}
 
 	// Done at the end of the frame.
-	public static void Destroy(Object obj) => doomed.Add((obj as Component)?.gameObject ?? (GameObject)obj);
+	public static void Destroy(Object obj) => doomed.Add((GameObject)obj);
 
 	internal static void DestroyDoomed()
 	{

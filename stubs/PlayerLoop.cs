@@ -7,7 +7,7 @@ namespace UnityEngine;
 
 public static class PlayerLoop
 {
-	static readonly List<(MonoBehaviour owner, IEnumerator routine, float at)> routines = new List<(MonoBehaviour, IEnumerator, float)>();
+	static readonly List<(MonoBehaviour owner, IEnumerator routine, float at)> routines = new();
 
 	static MonoBehaviour[] Live() => GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().ToArray();
 
