@@ -1,5 +1,3 @@
-using UnityEngine;
-
 public class NAMEINPUT
 {
 	// Asks for the player's name; an empty one leaves the board open.

@@ -16,14 +16,13 @@ public class TW : MonoBehaviour
 		board.transform.SetParent(I.transform);
 		return board.GetComponent<TWBoard>();
 	}
-	TWBoard Add(string name, string title, string message, Action yes, Action no)
+	void Add(string name, string title, string message, Action yes, Action no)
 	{
 		TWBoard board = AddTWByName_s(name);
 		board.TITLE = title;
 		board.MESSAGE = message;
 		board.YES = yes;
 		board.NO = no;
-		return board;
 	}
 	public void AddWarning(string title, string message, Action yes)
 	{
