@@ -31,7 +31,7 @@ public static class Application
 		GameObject.loading = true;
 		scenes[loadedLevelName]();
 		GameObject.loading = false;
-		foreach (GameObject g in GameObject.all.ToArray()) g.Wake();
+		foreach (GameObject g in GameObject.all.Where(g => g.transform.parent == null).ToArray()) g.Wake();
 		return true;
 	}
 
