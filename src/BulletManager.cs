@@ -19,12 +19,12 @@ public class BulletManager : MonoBehaviour {
 	
 	}
     /// <summary>
-    /// Rotates v_input in the XY plane by eulear.z degrees, counter-clockwise; the result's z is
+    /// Rotates v_input in the XY plane by euler.z degrees, counter-clockwise; the result's z is
     /// always 0. For example, (1,0) at 90 gives about (0,1).
     /// </summary>
-    public static Vector3 Xoay2D(Vector3 v_input, Vector3 eulear) {
+    public static Vector3 Xoay2D(Vector3 v_input, Vector3 euler) {
         // 57.2958 is degrees per radian.
-        float angle = eulear.z / 57.2958f;
+        float angle = euler.z / 57.2958f;
         return new Vector3(
             v_input.x * Mathf.Cos(angle) - v_input.y * Mathf.Sin(angle),
             v_input.x * Mathf.Sin(angle) + v_input.y * Mathf.Cos(angle)

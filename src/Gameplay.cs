@@ -6,7 +6,7 @@ public class Gameplay : MonoBehaviour
 	public static Gameplay I;
 	public static GameMode GAMEMODE;
 	public static int STATIC_MAP_INDEX;
-	public static int CURENT_LEVEL_ID;
+	public static int CURRENT_LEVEL_ID;
 	public static st_map ST_MAP;
 	public int SCORE;
 	void Awake()

@@ -31,7 +31,7 @@ public class LineManager : MonoBehaviour {
 		
 		// Inner points move randomly by up to 20% of a cell width in x and y. The first and last
 		// points stay exact.
-		float sqlrange=Map.CELL_WIDH*0.2f;
+		float sqlrange=Map.CELL_WIDTH*0.2f;
 		for(int i=0;i<allposes.Count;i++){
 			tpos=Map.GetPosition(allposes[i]);
 			if(i!=0 && i!=allposes.Count-1){

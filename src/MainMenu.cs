@@ -54,7 +54,7 @@ public class MainMenu : MonoBehaviour
     }
 	public void OnClickBXH()
 	{
-        TW.I.AddLeaderBoad(2);
+        TW.I.AddLeaderBoard(2);
     }
     public void OnClickRate()
     {

@@ -66,7 +66,7 @@ public class TLevelButton : MonoBehaviour {
                     var_star = 3;
                 else if (var_star <= 0)
                     var_star = 1;
-                SetViewStart(var_star);
+                SetViewStars(var_star);
             }
         }
     }
@@ -74,7 +74,7 @@ public class TLevelButton : MonoBehaviour {
     /// <summary>
     /// STARS[0]'s sprite marks earned stars and STARS[2]'s the rest. stars must be 0..3.
     /// </summary>
-    public void SetViewStart(int stars)
+    public void SetViewStars(int stars)
     {
         for (int i = 0; i < stars; i++)
         {

@@ -41,7 +41,7 @@ public class TW : MonoBehaviour
 		Add("TWFreeGem", "Free gem", "Watch a video to get free gems?", TI.TryToShowFreeGem, null);
 	}
 	// Submits the player's best score to that board, then lists the board, best first.
-	public void AddLeaderBoad(int board)
+	public void AddLeaderBoard(int board)
 	{
 		string rows = "";
 		foreach (KeyValuePair<string, int> row in LeaderBoardServer.Submit(board, PlayerInfo.NAME.STR, PlayerInfo.SCORE_BEST.Get()))

@@ -60,13 +60,13 @@ public class TWSelectLevel : TWBoard {
         {
             BUTTONS[i].TEXT.text = (id + i).ToString();
             if (i == arrowhere) { continue; }
-            if (i < arrowhere) { BUTTONS[i].setunlucked(); }
-            else { BUTTONS[i].setlucked(); }
+            if (i < arrowhere) { BUTTONS[i].setunlocked(); }
+            else { BUTTONS[i].setlocked(); }
         }
     }
     public void OnCLickMission(int id)
     {
-        Gameplay.CURENT_LEVEL_ID = id;
+        Gameplay.CURRENT_LEVEL_ID = id;
         Debug.Log(id + " " + UserInfo.MISSION.Get());
         // Ids above 100 reuse map 100. Level id and map are set before the lock check.
         int ii = id;

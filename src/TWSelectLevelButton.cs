@@ -33,13 +33,13 @@ public class TWSelectLevelButton : MonoBehaviour {
         g_arrow_active.SetActive(true);
         g_lock.SetActive(false);
     }
-    public void setunlucked()
+    public void setunlocked()
     {
         is_lock = false;
         g_arrow_active.SetActive(false);
         g_lock.SetActive(false);
     }
-    public void setlucked()
+    public void setlocked()
     {
         is_lock = true;
         g_arrow_active.SetActive(false);

@@ -60,8 +60,8 @@ public class TWSelectMap : TWBoard {
         for (int i = 0; i < 15; i++)
         {
             if (i == arrowhere) { continue; }
-            if (i < arrowhere) { BUTTONS[i].setunlucked(); }
-            else { BUTTONS[i].setlucked(); }
+            if (i < arrowhere) { BUTTONS[i].setunlocked(); }
+            else { BUTTONS[i].setlocked(); }
         }
     }
     public void OnCLickMission(int id)

@@ -32,13 +32,13 @@ public class TWSelectMapButton : MonoBehaviour {
         g_arrow.SetActive(true);
         g_not.SetActive(false);
     }
-    public void setunlucked()
+    public void setunlocked()
     {
         is_lock = false;
         g_arrow.SetActive(false);
         g_not.SetActive(false);
     }
-    public void setlucked()
+    public void setlocked()
     {
         is_lock = true;
         g_arrow.SetActive(false);

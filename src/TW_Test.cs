@@ -4,7 +4,7 @@ public class TW_Test : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		TW.I.AddLeaderBoad (3);
+		TW.I.AddLeaderBoard (3);
 	}
 	
 	// Update is called once per frame

@@ -26,7 +26,7 @@ public class PickerTests : GameTest
 		Find<TWWarning>().DeleteMe();
 		Frames(1);
 		Swipe(buttons[22].transform.position + new Vector3(30, 0), buttons[22].transform.position);
-		Assert.Equal("GamePlay 22 22", Application.loadedLevelName + " " + Gameplay.CURENT_LEVEL_ID + " " + Gameplay.ST_MAP.ID);
+		Assert.Equal("GamePlay 22 22", Application.loadedLevelName + " " + Gameplay.CURRENT_LEVEL_ID + " " + Gameplay.ST_MAP.ID);
 		SetMission(200);
 		new TWSelectLevel().OnCLickMission(150);
 		Assert.Equal(100, Gameplay.ST_MAP.ID);
@@ -91,7 +91,7 @@ public class PickerTests : GameTest
 		LineRenderer line = Find<LineRenderer>();
 		Assert.Equal(5, line.positionCount);
 		for (int i = 0; i < 5; i++)
-			Assert.InRange((line.GetPosition(i) - Map.GetPosition(cells[i])).magnitude, 0, i % 4 == 0 ? 0 : Map.CELL_WIDH * 0.29f);
+			Assert.InRange((line.GetPosition(i) - Map.GetPosition(cells[i])).magnitude, 0, i % 4 == 0 ? 0 : Map.CELL_WIDTH * 0.29f);
 		Frames(4);
 		Assert.True(line == null);
 	}
