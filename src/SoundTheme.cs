@@ -13,7 +13,7 @@ public class SoundTheme : MonoBehaviour
             return;
         }
         I = this;
-        DontDestroyOnLoad(transform.gameObject);
+        DontDestroyOnLoad(gameObject);
     }
     void Start()
     {

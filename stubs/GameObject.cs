@@ -23,7 +23,6 @@ public class GameObject : Object
 		components.Add(transform);
 	}
 
-	public GameObject gameObject => this;
 	public bool activeSelf => active;
 	public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
