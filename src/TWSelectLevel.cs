@@ -68,9 +68,9 @@ public class TWSelectLevel : TWBoard {
         Gameplay.CURRENT_LEVEL_ID = id;
         Debug.Log(id + " " + UserInfo.MISSION.Get());
         // Ids above 100 reuse map 100. Level id and map are set before the lock check.
-        int ii = id;
-        if (ii > 100) ii = 100;
-        Gameplay.ST_MAP = st_mapTable.getst_mapByID(ii);
+        int map_id = id;
+        if (map_id > 100) map_id = 100;
+        Gameplay.ST_MAP = st_mapTable.getst_mapByID(map_id);
         // The current mission itself stays playable; only later ones are locked.
         if (id > UserInfo.MISSION.Get())
         {

@@ -41,7 +41,7 @@ public class WBuy : TWBoard {
 			}else
 			{
 
-				OnNotHaveEnough0();
+				OnNotHaveEnoughCoin();
 			}
 			// Any currency type other than COIN or GEM does nothing here.
 			break;
@@ -53,16 +53,16 @@ public class WBuy : TWBoard {
 				DeleteMe();
 			}else
 			{
-				OnNotHaveEnough1();
+				OnNotHaveEnoughGem();
 			}
 			break;
 		}
 	}
-	public void OnNotHaveEnough0()
+	public void OnNotHaveEnoughCoin()
 	{
 		TW.I.AddWarningYN (string.Empty, "Not enough COIN, Do you want to get more free COIN?", ongetmoregem);
 	}
-	public void OnNotHaveEnough1()
+	public void OnNotHaveEnoughGem()
 	{
 		TW.I.AddWarningYN (string.Empty, "Not enough GEM, Do you want to get more free GEM?", ongetmoregem);
 	}
