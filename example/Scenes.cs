@@ -35,7 +35,7 @@ public static class Scenes
 				button.g_arrow_active = Child(button, "arrow");
 				button.g_lock = Child(button, "lock");
 			}
-			b.gameObject.AddComponent<NewUIPage2>();
+			b.gameObject.AddComponent<NewUIPageLevel>();
 		});
 		Board<TWSelectMap>("TWSelectMap", b =>
 		{
@@ -47,7 +47,7 @@ public static class Scenes
 				button.g_arrow = Child(button, "arrow");
 				button.g_not = Child(button, "lock");
 			}
-			b.gameObject.AddComponent<NewUIPage1>();
+			b.gameObject.AddComponent<NewUIPageMap>();
 		});
 		Resources.Add("Line", () => new GameObject("Line").AddComponent<LineRenderer>().gameObject);
 		foreach (string clip in new[] { "click", "match", "win", "theme" })

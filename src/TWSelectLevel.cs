@@ -28,7 +28,7 @@ public class TWSelectLevel : TWBoard {
         if (i_start > 0) { updatethepage(i_start / 20 - 1); }
     }
     public void OnClickNEWUI() {
-        Vector3 mouse_pos = NewUIPage2.mouse_old;
+        Vector3 mouse_pos = NewUIPageLevel.mouse_old;
         float dis_min = 9999999.0f;
         int target_ID = 0;
         // Only the 20 middle buttons can be picked; the starting distance just has to exceed any

@@ -32,7 +32,7 @@ public class TWSelectMap : TWBoard {
     }
     public void OnClickNEWUI()
     {
-        Vector3 mouse_pos = NewUIPage1.mouse_old;
+        Vector3 mouse_pos = NewUIPageMap.mouse_old;
         float dis_min = 9999999.0f;
         int target_ID = 0;
         // Only the five middle buttons can be picked.

@@ -1,5 +1,5 @@
 // The pager of TWSelectMap, 5 maps a page.
-public class NewUIPage1 : NewUIPage
+public class NewUIPageMap : NewUIPage
 {
 	void Start()
 	{

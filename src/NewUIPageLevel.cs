@@ -1,5 +1,5 @@
 // The pager of TWSelectLevel, 20 missions a page.
-public class NewUIPage2 : NewUIPage
+public class NewUIPageLevel : NewUIPage
 {
 	void Start()
 	{
